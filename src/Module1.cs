@@ -983,23 +983,7 @@ internal unsafe partial class Module1
 
     [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-     public static extern void wo(string param0, Exception param1);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-     public static extern void wo(string param0);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
      public static extern void wp();
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-     public static extern void wq(Exception param0, Exception param1);
-
-    [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-     public static extern void wr(EventHandler param0);
 
     [DllImport("", CallingConvention = CallingConvention.Cdecl, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
