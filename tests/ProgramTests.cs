@@ -103,19 +103,11 @@ public unsafe class ProgramTests
         Assert.Equal("005 03", File.ReadAllText(chip).Trim());
     }
 
-    static int[] Cells(int* cells, int count)
+    static int[] Cells<T>(T* cells, int count) where T : unmanaged
     {
         var list = new int[count];
         for (int i = 0; i < count; i++)
-            list[i] = cells[i];
-        return list;
-    }
-
-    static int[] Cells(byte* cells, int count)
-    {
-        var list = new int[count];
-        for (int i = 0; i < count; i++)
-            list[i] = cells[i];
+            list[i] = Convert.ToInt32(cells[i]);
         return list;
     }
 }
