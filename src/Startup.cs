@@ -55,7 +55,7 @@ internal unsafe partial class Module1
     static internal void rd(b.LanguageSupport* pLanguageSupport)
     {
         SetStringRoot((e*)pLanguageSupport, "The C++ module failed to load during vtable initialization.\n");
-        vtablesState = b.Progress.State.Started;
+        vtablesState = b.Progress.State.Started;   // no native vtable here needs fixing up
         vtablesState = b.Progress.State.Finished;
 
         if (AppDomain.CurrentDomain.IsDefaultAppDomain())
