@@ -1566,7 +1566,7 @@ internal unsafe partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
      public static extern unsafe void* HeapAlloc(void* param0, uint param1, uint param2);
 
-    [DllImport("KERNEL32.DLL", CallingConvention = CallingConvention.StdCall, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
+    [DllImport("AFX140.DLL", CallingConvention = CallingConvention.StdCall, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
      public static extern unsafe int AfxMessageBox(sbyte* param0, uint param1, uint param2);
 
@@ -1578,11 +1578,11 @@ internal unsafe partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
      public static extern unsafe CWnd* abp(CWnd* param0);
 
-    [DllImport("KERNEL32.DLL", CallingConvention = CallingConvention.StdCall, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
+    [DllImport("OLE32.DLL", CallingConvention = CallingConvention.StdCall, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
      public static extern void CoUninitialize();
 
-    [DllImport("KERNEL32.DLL", CallingConvention = CallingConvention.StdCall, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
+    [DllImport("OLE32.DLL", CallingConvention = CallingConvention.StdCall, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
      public static extern unsafe int CoInitialize(void* param0);
 
@@ -1790,7 +1790,7 @@ internal unsafe partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
      public static extern unsafe CStringT<sbyte, StrTraitMFC_DLL<sbyte, ChTraitsCRT<sbyte>>>* za(CStringT<sbyte, StrTraitMFC_DLL<sbyte, ChTraitsCRT<sbyte>>>* param0, CStringT<sbyte, StrTraitMFC_DLL<sbyte, ChTraitsCRT<sbyte>>>* param1);
 
-    [DllImport("KERNEL32.DLL", CallingConvention = CallingConvention.StdCall, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
+    [DllImport("VCRUNTIME140D.DLL", CallingConvention = CallingConvention.StdCall, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
      public static extern unsafe void _CxxThrowException(void* param0, _s__ThrowInfo* param1);
 

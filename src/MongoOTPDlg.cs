@@ -52,6 +52,9 @@ internal unsafe partial class Module1
         { 1006, 148, 0x50, Chars, 16, 0, 0 },
     };
 
+    [DllImport(NativeLibrary, CallingConvention = CallingConvention.ThisCall)]
+    static extern int Default(CWnd* t);   // CWnd::Default: the window system's handling of the current message
+
     static int dialogVtable, aboutVtable;
     static AFX_MSGMAP* messageMap;
 
@@ -171,13 +174,13 @@ internal unsafe partial class Module1
     // lists the chips' device paths in combo 1000; answers how many
     static int ListChips(CMongoOTPDlg* t)
     {
-        _GUID chipInterface = default;
+        Guid chipInterface = new Guid("14afdcf8-3c21-44a0-9c63-fec7c0bbcc61");   // the chip driver's interface class
         _SP_DEVICE_INTERFACE_DATA data = default;
         data.cbSize = (uint)sizeof(_SP_DEVICE_INTERFACE_DATA);
         var detail = (_SP_DEVICE_INTERFACE_DETAIL_DATA_A*)HeapAlloc(GetProcessHeap(), 8u, 264u);
-        void* chips = SetupDiGetClassDevsA(&chipInterface, null, null, 0x12u);   // DIGCF_PRESENT | DIGCF_DEVICEINTERFACE
+        void* chips = SetupDiGetClassDevsA((_GUID*)&chipInterface, null, null, 0x12u);   // DIGCF_PRESENT | DIGCF_DEVICEINTERFACE
         uint count = 0;
-        for (; SetupDiEnumDeviceInterfaces(chips, null, &chipInterface, count, &data) != 0; count++)
+        for (; SetupDiEnumDeviceInterfaces(chips, null, (_GUID*)&chipInterface, count, &data) != 0; count++)
         {
             detail->cbSize = 5u;
             if (SetupDiGetDeviceInterfaceDetailA(chips, &data, detail, 264u, null, null) != 0)
@@ -200,6 +203,8 @@ internal unsafe partial class Module1
             yl((CDialog*)&about);
             DestroyAboutDialog(&about);
         }
+        else
+            Default((CWnd*)t);   // CDialog::OnSysCommand: move, minimize, close and the rest
     }
 
     // opens the chip that combo 1000 names and reads its cells into the fields; a chip whose fields are

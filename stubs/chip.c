@@ -35,11 +35,15 @@ static void save(void)
     fclose(f);
 }
 
+/* the interface class that the chip's driver lists it under: 14afdcf8-3c21-44a0-9c63-fec7c0bbcc61 */
+static const struct { uint32_t a; uint16_t b, c; uint8_t d[8]; } chip_interface =
+    { 0x14afdcf8, 0x3c21, 0x44a0, { 0x9c, 0x63, 0xfe, 0xc7, 0xc0, 0xbb, 0xcc, 0x61 } };
+
 void *SetupDiGetClassDevsA(const void *guid, const char *enumerator, void *parent, uint32_t flags) { return CHIP; }
 
 int SetupDiEnumDeviceInterfaces(void *set, void *info, const void *guid, uint32_t index, void *data)
 {
-    return index == 0 && chip_file() != NULL;
+    return index == 0 && chip_file() != NULL && memcmp(guid, &chip_interface, sizeof chip_interface) == 0;
 }
 
 /* the detail: a DWORD cbSize, then the device path, which is the chip's file */

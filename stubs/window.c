@@ -26,6 +26,7 @@ unsigned long strtoul(const char *s, char **end, int base);
 #define HANDLE(hwnd) ((void *)(intptr_t)(hwnd))
 #define WM_COMMAND 0x111
 #define WM_SYSCOMMAND 0x112
+#define SC_CLOSE 0xF060
 
 enum { EDIT, NUMBER, CHECK, COMBO, BUTTON, LABEL, DIALOG };
 static const char *kinds[] = { "edit", "number", "check", "combo", "button", "label", "dialog" };
@@ -304,12 +305,16 @@ void DDV_MinMaxInt(exchange *dx, int value, int min, int max)
     fail(dx, value < min || value > max, "Enter a number between %lld and %lld.", min, max);
 }
 
+static uint32_t current_message, current_wparam;   /* the message being handled, for Default */
+
 /* the dialog's message map: a handler without arguments (sig 0) or with wParam and lParam (sig 1) */
 static int dispatch(void *object, uint32_t message, uint32_t code, uint32_t id, uint32_t wparam)
 {
     message_map *(*get_map)(void *) = slot(object, 2);
     for (map_entry *e = get_map ? get_map(object)->entries : NULL; e && e->pfn; e++)
         if (e->message == message && (message != WM_COMMAND || (e->code == code && e->id == id))) {
+            current_message = message;
+            current_wparam = wparam;
             if (e->sig)
                 ((void (*)(void *, uint32_t, int32_t))e->pfn)(object, wparam, 0);
             else
@@ -331,6 +336,13 @@ static void command(window *d, uint32_t code, int id)
         end(d, id);                /* OnOK, OnCancel */
 }
 
+int Default(void *wnd)             /* CWnd::Default: closing is the only system command with an effect here */
+{
+    if (current_message == WM_SYSCOMMAND && (current_wparam & 0xFFF0) == SC_CLOSE)
+        command(from_hwnd(AT(wnd, 32)), 0, 2);   /* WM_CLOSE: OnCancel */
+    return 0;
+}
+
 static void act(window *d, char *line)
 {
     char verb[16];
@@ -342,8 +354,9 @@ static void act(window *d, char *line)
         show(AT(d->cwnd, 32));
         return;
     }
-    if (!strcmp(verb, "close")) {
-        end(d, 2);
+    if (!strcmp(verb, "close")) {  /* the title bar's close button */
+        if (!dispatch(d->object, WM_SYSCOMMAND, 0, 0, SC_CLOSE))
+            command(d, 0, 2);
         return;
     }
     if (!strcmp(verb, "menu")) {

@@ -6,13 +6,14 @@ public unsafe class StartTests
     [Fact]
     public void StartShowsTheDialogDisabledWithoutAChipAndEndsWithZero()
     {
-        var (output, exitCode) = Run.Program(null, "show", "click 1009", "close");
+        var (output, exitCode) = Run.Program(null, "show", "click 1009", "close", "menu 16");
 
         Assert.Contains("message \"MongoOTP\": No MongoOTP chip was found.", output);
         Assert.Contains("1001 edit \"Number 1\": \"\" read-only", output);
         Assert.Contains("1007 check \"Option 1\": unchecked disabled", output);
         Assert.Contains("1009 button \"Program\" disabled", output);
         Assert.Contains("1009 is disabled: cannot click it", output);
+        Assert.DoesNotContain("About MongoOTP]", output);   // close went through the system command
         Assert.Equal(0, exitCode);
     }
 
