@@ -311,10 +311,10 @@ static uint32_t current_message, current_wparam;   /* the message being handled,
 static int dispatch(void *object, uint32_t message, uint32_t code, uint32_t id, uint32_t wparam)
 {
     message_map *(*get_map)(void *) = slot(object, 2);
+    current_message = message;
+    current_wparam = wparam;
     for (map_entry *e = get_map ? get_map(object)->entries : NULL; e && e->pfn; e++)
         if (e->message == message && (message != WM_COMMAND || (e->code == code && e->id == id))) {
-            current_message = message;
-            current_wparam = wparam;
             if (e->sig)
                 ((void (*)(void *, uint32_t, int32_t))e->pfn)(object, wparam, 0);
             else
@@ -356,7 +356,7 @@ static void act(window *d, char *line)
     }
     if (!strcmp(verb, "close")) {  /* the title bar's close button */
         if (!dispatch(d->object, WM_SYSCOMMAND, 0, 0, SC_CLOSE))
-            command(d, 0, 2);
+            Default(d->object);
         return;
     }
     if (!strcmp(verb, "menu")) {
