@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 using CString = CStringT<sbyte, StrTraitMFC_DLL<sbyte, ChTraitsCRT<sbyte>>>;
 
 // The members of CMongoOTPDlg and CAboutDlg that Module1 calls or that the window system calls
-// through the dialog's vtable and message map (DESIGN.md part 3). Members at offsets of CMongoOTPDlg
+// through the dialog's vtable and message map. Members at offsets of CMongoOTPDlg
 // besides Module1's: +0 the vtable's address, +212 the chip's handle.
 internal unsafe partial class Module1
 {
@@ -416,7 +416,7 @@ internal unsafe partial class Module1
         HeapFree(GetProcessHeap(), 0u, p);
     }
 
-    // a text in the low heap (DESIGN.md: a pointer that is kept in an int)
+    // a text in the low heap, so that a pointer kept in an int still points at it
     static internal sbyte* Text(string text)
     {
         byte[] bytes = System.Text.Encoding.Default.GetBytes(text);

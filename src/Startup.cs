@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
-// The module's start-up and shut-down that Module1 calls (DESIGN.md part 2), the app, and the start (part 4).
+// The module's start-up and shut-down that Module1 calls, the app, and the start.
 internal unsafe partial class Module1
 {
     internal const string NativeLibrary = "mongootp";

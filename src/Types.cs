@@ -1,6 +1,6 @@
 using System.Runtime.InteropServices;
 
-// The native types that Module1 names. The program is 32-bit (DESIGN.md): handles are small numbers,
+// The native types that Module1 names. The program is 32-bit: handles are small numbers,
 // CStringT holds the address of its text in the low heap, and the classes that own code lays out
 // have their size; the others are opaque.
 namespace b

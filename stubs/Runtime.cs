@@ -1,8 +1,8 @@
 using System;
 using System.Runtime.InteropServices;
 
-// Stand-in for the C runtime's managed helpers wo, wq and wr (DESIGN.md: they cannot be native under
-// Mono). wo and wq throw the module-load exception; wr registers the module's unload handler so that
+// Stand-in for the C runtime's managed helpers wo, wq and wr, which cannot be native under Mono.
+// wo and wq throw the module-load exception; wr registers the module's unload handler so that
 // it runs when the program ends: at exit(), through the C runtime stand-in (stubs/crt.c), or when the
 // runtime shuts down or unloads the app domain first, whichever comes first.
 internal class ModuleLoadException : Exception

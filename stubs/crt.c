@@ -1,6 +1,6 @@
 /* Stand-in for the parts of the Microsoft C runtime and of KERNEL32 that MongoOTP calls: pointer
    encoding, _cexit with the native exit list, the process heap, and the native half of wr
-   (stubs/Runtime.cs). The program is 32-bit (DESIGN.md): the heap hands out memory below 2 GiB so
+   (stubs/Runtime.cs). The program is 32-bit: the heap hands out memory below 2 GiB so
    that a pointer kept in an int still points at its block. */
 #define _GNU_SOURCE
 #include <stdint.h>

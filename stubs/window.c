@@ -4,7 +4,7 @@
      show | type ID TEXT | pick ID N | click ID | menu ID | close     (end of input closes too)
    A message box prints its caption and text and answers OK; a file dialog takes the next line as the
    file name. The dialog templates come from MongoOTP.dlg beside this library.
-   The program is 32-bit (DESIGN.md): a CWnd keeps its HWND as an int at +32, a CString the address of
+   The program is 32-bit: a CWnd keeps its HWND as an int at +32, a CString the address of
    its text in the low heap, a CDialog the address of its vtable at +0 (slots: OnInitDialog,
    DoDataExchange, GetMessageMap, filled by own code) and here its template id at +36. */
 #define _GNU_SOURCE
