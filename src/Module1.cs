@@ -48,8 +48,8 @@ internal unsafe partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     static internal bool IsUnloadPending()
     {
-        return (qm() && !ek ||
-            qn() && !em && (__native_startup_state == __enative_startup_state.__uninitialized));
+        return (HasPerProcessPart() && !perProcessInitialized ||
+            HasNativePart() && !nativeInitialized && (__native_startup_state == __enative_startup_state.__uninitialized));
     }
 
     static internal void ResetInitialized()
@@ -91,7 +91,7 @@ internal unsafe partial class Module1
     {
         SetStringRoot((e*)pLanguageSupport, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
 
-        qp();
+        InitializeDefaultDomain();
     }
 
     [System.Diagnostics.DebuggerStepThrough]	
@@ -111,16 +111,16 @@ internal unsafe partial class Module1
     {
         _exit_callback();
 
-        ek = false;
+        perProcessInitialized = false;
             
-        if (eq)
+        if (didNativeStartup)
         {
             _cexit();
             __native_startup_state = __enative_startup_state.__uninitialized;
-            eq = false;
+            didNativeStartup = false;
         }
 
-        em = false;
+        nativeInitialized = false;
 
         return 0;
     }
@@ -131,13 +131,13 @@ internal unsafe partial class Module1
     {
         if ((initialized != 0) && (System.Threading.Interlocked.Exchange(ref domainUnloadStarted, 1) == 0))
         {
-            bool bLastOne = (System.Threading.Interlocked.Decrement(ref en) == 0);
+            bool bLastOne = (System.Threading.Interlocked.Decrement(ref initializedDomains) == 0);
 
             _app_exit_callback();
 
             if (bLastOne)
             {
-                rg();
+                ExitModule();
             }
         }
     }
@@ -148,13 +148,13 @@ internal unsafe partial class Module1
     {
         try
         {
-            bool bLastOne = (System.Threading.Interlocked.Decrement(ref en) == 0);
+            bool bLastOne = (System.Threading.Interlocked.Decrement(ref initializedDomains) == 0);
 
             RunAppExitCallbacks();
 
             if (bLastOne)
             {
-                rg();
+                ExitModule();
             }
         }
 
@@ -186,12 +186,12 @@ internal unsafe partial class Module1
             }
             finally
             {
-                System.Threading.Interlocked.Increment(ref en);
+                System.Threading.Interlocked.Increment(ref initializedDomains);
 
                 bSuccessfullyIncremented = true;
             }
 
-            rd(pLanguageSupport);
+            RunInitializationSteps(pLanguageSupport);
         }
         catch (Exception innerException)
         {
@@ -288,7 +288,7 @@ internal unsafe partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     static internal bool IsLockCreated()
     {
-        return (rt() != null);
+        return (GetLockObject() != null);
     }
 
     [System.Diagnostics.DebuggerStepThrough]  
@@ -300,7 +300,7 @@ internal unsafe partial class Module1
 
             lockHandle = null;
 
-            rs(lockObject);
+            SetLockObject(lockObject);
 
             lockRefCount = 0;
         }
@@ -315,7 +315,7 @@ internal unsafe partial class Module1
         bool bHasLock = false;
         if (IsLockCreated())
         {
-            System.Threading.Monitor.Enter(rt());
+            System.Threading.Monitor.Enter(GetLockObject());
             bHasLock = true;
         }
         return bHasLock;
@@ -328,7 +328,7 @@ internal unsafe partial class Module1
         bool bHasLock = false;
         if (IsLockCreated())
         {
-            System.Threading.Monitor.Exit(rt());
+            System.Threading.Monitor.Exit(GetLockObject());
             bHasLock = true;
         }
         return bHasLock;
@@ -348,7 +348,7 @@ internal unsafe partial class Module1
         lockRefCount--;
 
         if (lockRefCount == 0)
-            ru();
+            FreeLock();
     }
 
     [System.Diagnostics.DebuggerStepThrough]  
@@ -360,9 +360,9 @@ internal unsafe partial class Module1
         {
             IntPtr ptr = Marshal.AllocHGlobal(128);
 
-            ev = (delegate*<void>*)_encode_pointer(ptr.ToPointer());
-            ew = ev;
-            eu = 32u;
+            __onexitbegin_m = (delegate*<void>*)_encode_pointer(ptr.ToPointer());
+            __onexitend_m = __onexitbegin_m;
+            __exit_list_size = 32u;
 
             result = 1;
         }

@@ -10,13 +10,13 @@ internal unsafe partial class Module1
     internal static uint __native_dllmain_reason = uint.MaxValue;
     internal static uint __native_vcclrit_reason = uint.MaxValue;
     internal static __enative_startup_state __native_startup_state;
-    internal static bool ek;   // the per-process part is initialized
-    internal static bool em;   // the native part is initialized
-    internal static bool eq;   // this module did the native start-up, so it runs _cexit
-    internal static int en;    // app domains initialized
-    internal static void** ev;   // the module exit list: begin and end, encoded, and size (void**: csproj)
-    internal static void** ew;
-    internal static uint eu;
+    internal static bool perProcessInitialized;
+    internal static bool nativeInitialized;
+    internal static bool didNativeStartup;   // so this module runs _cexit
+    internal static int initializedDomains;
+    internal static void** __onexitbegin_m;   // the module exit list, encoded (void**: csproj)
+    internal static void** __onexitend_m;
+    internal static uint __exit_list_size;
 
     internal static CMongoOTPApp* theApp;
 
@@ -36,23 +36,23 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    static internal bool qm()
+    static internal bool HasPerProcessPart()
     {
         return true;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    static internal bool qn()
+    static internal bool HasNativePart()
     {
         return true;
     }
 
-    static internal void qp()
+    static internal void InitializeDefaultDomain()
     {
         isDefaultDomain = true;
     }
 
-    static internal void rd(b.LanguageSupport* pLanguageSupport)
+    static internal void RunInitializationSteps(b.LanguageSupport* pLanguageSupport)
     {
         SetStringRoot((e*)pLanguageSupport, "The C++ module failed to load during vtable initialization.\n");
         vtablesState = b.Progress.State.Started;   // no native vtable here needs fixing up
@@ -65,7 +65,7 @@ internal unsafe partial class Module1
 
         SetStringRoot((e*)pLanguageSupport, "The C++ module failed to load during native initialization.\n");
         nativeState = b.Progress.State.Started;
-        if (qn() && !em)
+        if (HasNativePart() && !nativeInitialized)
         {
             if (__native_startup_state == __enative_startup_state.__uninitialized)
             {
@@ -74,18 +74,18 @@ internal unsafe partial class Module1
                 yq((CWinApp*)theApp, null);
                 _onexit(Callback(new ExitProc(DestroyTheApp)));
                 __native_startup_state = __enative_startup_state.__initialized;
-                eq = true;
+                didNativeStartup = true;
             }
-            em = true;
+            nativeInitialized = true;
         }
         nativeState = b.Progress.State.Finished;
 
         SetStringRoot((e*)pLanguageSupport, "The C++ module failed to load during process initialization.\n");
         perProcessState = b.Progress.State.Started;
-        if (qm() && !ek)
+        if (HasPerProcessPart() && !perProcessInitialized)
         {
             _initatexit_m();
-            ek = true;
+            perProcessInitialized = true;
         }
         perProcessState = b.Progress.State.Finished;
 
@@ -98,23 +98,23 @@ internal unsafe partial class Module1
         initialized = 1;
     }
 
-    static internal void rg()
+    static internal void ExitModule()
     {
         ModuleExitCallback(null);
     }
 
-    static internal void rs(object lockObject)
+    static internal void SetLockObject(object lockObject)
     {
         lockHandle = GCHandle.ToIntPtr(GCHandle.Alloc(lockObject)).ToPointer();
     }
 
-    static internal object rt()
+    static internal object GetLockObject()
     {
         ValueType handle = GetLockHandle();
         return handle == null ? null : ((GCHandle)handle).Target;
     }
 
-    static internal void ru()
+    static internal void FreeLock()
     {
         ValueType handle = GetLockHandle();
         if (handle != null)
@@ -131,7 +131,7 @@ internal unsafe partial class Module1
 
     static internal void _exit_callback()
     {
-        RunExitList(ref ev, ref ew);
+        RunExitList(ref __onexitbegin_m, ref __onexitend_m);
     }
 
     // runs an exit list newest first, then frees it and lets go of its lock reference
