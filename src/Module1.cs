@@ -99,7 +99,7 @@ internal unsafe partial class Module1
     {
         SetStringRoot((e*)pLanguageSupport, "The C++ module failed to load during registration for the unload events.\n");
 
-        wr(new EventHandler(DomainUnload));
+        RegisterModuleUninitializer(new EventHandler(DomainUnload));
     }
 
     static internal void RunAppExitCallbacks()
@@ -160,12 +160,12 @@ internal unsafe partial class Module1
 
         catch (Exception e)
         {
-            wq(innerException, e);
+            ThrowNestedModuleLoadException(innerException, e);
         }
 
         catch
         {
-            wq(innerException, null);
+            ThrowNestedModuleLoadException(innerException, null);
         }
     }
 
@@ -200,7 +200,7 @@ internal unsafe partial class Module1
                Cleanup(pLanguageSupport, innerException);
             }
 
-            wo(GetStringRoot((e*)pLanguageSupport), innerException);
+            ThrowModuleLoadException(GetStringRoot((e*)pLanguageSupport), innerException);
         }
         catch
         {
@@ -209,7 +209,7 @@ internal unsafe partial class Module1
                 Cleanup(pLanguageSupport, null);
             }
 
-            wo(GetStringRoot((e*)pLanguageSupport), (Exception)null);
+            ThrowModuleLoadException(GetStringRoot((e*)pLanguageSupport), (Exception)null);
         }
     }
 

@@ -1,10 +1,10 @@
 using System;
 using System.Runtime.InteropServices;
 
-// Stand-in for the C runtime's managed helpers wo, wq and wr, which cannot be native under Mono.
-// wo and wq throw the module-load exception; wr registers the module's unload handler so that
-// it runs when the program ends: at exit(), through the C runtime stand-in (stubs/crt.c), or when the
-// runtime shuts down or unloads the app domain first, whichever comes first.
+// Stand-in for the C runtime's managed helpers, which cannot be native under Mono. The two Throw
+// helpers throw the module-load exception; RegisterModuleUninitializer registers the module's unload
+// handler so that it runs when the program ends: at exit(), through the C runtime stand-in
+// (stubs/crt.c), or when the runtime shuts down or unloads the app domain first, whichever comes first.
 internal class ModuleLoadException : Exception
 {
     internal ModuleLoadException(string message, Exception innerException, Exception nestedException = null)
@@ -23,22 +23,17 @@ internal unsafe partial class Module1
     [DllImport(NativeLibrary)]
     static extern void _register_unload(Action handler);
 
-    internal static void wo(string message, Exception innerException)
+    internal static void ThrowModuleLoadException(string message, Exception innerException)
     {
         throw new ModuleLoadException(message, innerException);
     }
 
-    internal static void wo(string message)
-    {
-        throw new ModuleLoadException(message, null);
-    }
-
-    internal static void wq(Exception innerException, Exception nestedException)
+    internal static void ThrowNestedModuleLoadException(Exception innerException, Exception nestedException)
     {
         throw new ModuleLoadException("The C++ module failed to clean up after it failed to load.\n", innerException, nestedException);
     }
 
-    internal static void wr(EventHandler handler)
+    internal static void RegisterModuleUninitializer(EventHandler handler)
     {
         unloadHandler = () =>
         {

@@ -1,7 +1,7 @@
 /* Stand-in for the parts of the Microsoft C runtime and of KERNEL32 that MongoOTP calls: pointer
-   encoding, _cexit with the native exit list, the process heap, and the native half of wr
-   (stubs/Runtime.cs). The program is 32-bit: the heap hands out memory below 2 GiB so
-   that a pointer kept in an int still points at its block. */
+   encoding, _cexit with the native exit list, the process heap, and the native half of
+   RegisterModuleUninitializer (stubs/Runtime.cs). The program is 32-bit: the heap hands out memory
+   below 2 GiB so that a pointer kept in an int still points at its block. */
 #define _GNU_SOURCE
 #include <stdint.h>
 #include <stdio.h>
@@ -41,7 +41,8 @@ void _cexit(void)
         exit_list[--exit_count]();
 }
 
-/* wr's handler, run when exit() ends the program; Runtime.cs clears it when the runtime shuts down first */
+/* RegisterModuleUninitializer's handler, run when exit() ends the program; Runtime.cs clears it when
+   the runtime shuts down first */
 static void (*unload_handler)(void);
 
 static void run_unload_handler(void)
