@@ -7,17 +7,17 @@ internal unsafe partial class Module1
     [FixedAddressValueType]
     internal static int domainUnloadStarted;
     [FixedAddressValueType]
-    internal static b.Progress.State vtablesState;
+    internal static CrtImplementationDetails.Progress.State vtablesState;
     [FixedAddressValueType]
     internal static bool isDefaultDomain;
     [FixedAddressValueType]
-    internal static b.Progress.State nativeState;
+    internal static CrtImplementationDetails.Progress.State nativeState;
     [FixedAddressValueType]
     internal static int initialized;
     [FixedAddressValueType]
-    internal static b.Progress.State perProcessState;
+    internal static CrtImplementationDetails.Progress.State perProcessState;
     [FixedAddressValueType]
-    internal static b.Progress.State perAppDomainState;
+    internal static CrtImplementationDetails.Progress.State perAppDomainState;
     [FixedAddressValueType]
     internal static uint __exit_list_size_app_domain;
     [FixedAddressValueType]
@@ -69,35 +69,35 @@ internal unsafe partial class Module1
 
     static internal void ResetPerProcessState()
     {
-        perProcessState = b.Progress.State.NotConfigured;
+        perProcessState = CrtImplementationDetails.Progress.State.NotConfigured;
     }
 
     static internal void ResetNativeState()
     {
-        nativeState = b.Progress.State.NotConfigured;
+        nativeState = CrtImplementationDetails.Progress.State.NotConfigured;
     }
 
     static internal void ResetPerAppDomainState()
     {
-        perAppDomainState = b.Progress.State.NotConfigured;
+        perAppDomainState = CrtImplementationDetails.Progress.State.NotConfigured;
     }
 
     static internal void ResetVtablesState()
     {
-        vtablesState = b.Progress.State.NotConfigured;
+        vtablesState = CrtImplementationDetails.Progress.State.NotConfigured;
     }
 
-    static internal void InitializeDefaultAppDomain(b.LanguageSupport* pLanguageSupport)
+    static internal void InitializeDefaultAppDomain(CrtImplementationDetails.LanguageSupport* pLanguageSupport)
     {
-        SetStringRoot((e*)pLanguageSupport, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        SetStringRoot((StringRoot*)pLanguageSupport, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
 
         InitializeDefaultDomain();
     }
 
     [System.Diagnostics.DebuggerStepThrough]	
-    static internal void RegisterUnloadEvents(b.LanguageSupport* pLanguageSupport)
+    static internal void RegisterUnloadEvents(CrtImplementationDetails.LanguageSupport* pLanguageSupport)
     {
-        SetStringRoot((e*)pLanguageSupport, "The C++ module failed to load during registration for the unload events.\n");
+        SetStringRoot((StringRoot*)pLanguageSupport, "The C++ module failed to load during registration for the unload events.\n");
 
         RegisterModuleUninitializer(new EventHandler(DomainUnload));
     }
@@ -144,7 +144,7 @@ internal unsafe partial class Module1
 
     [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
     [System.Diagnostics.DebuggerStepThrough]
-    static internal void Cleanup(b.LanguageSupport* pLanguageSupport, Exception innerException)
+    static internal void Cleanup(CrtImplementationDetails.LanguageSupport* pLanguageSupport, Exception innerException)
     {
         try
         {
@@ -171,14 +171,14 @@ internal unsafe partial class Module1
 
     [System.Diagnostics.DebuggerStepThrough]
     [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
-    static internal void Initialize(b.LanguageSupport* pLanguageSupport)
+    static internal void Initialize(CrtImplementationDetails.LanguageSupport* pLanguageSupport)
     {
         bool bSuccessfullyIncremented = false;
 
         RuntimeHelpers.PrepareConstrainedRegions();
         try
         {
-            SetStringRoot((e*)pLanguageSupport, "The C++ module failed to load.\n");
+            SetStringRoot((StringRoot*)pLanguageSupport, "The C++ module failed to load.\n");
 
             RuntimeHelpers.PrepareConstrainedRegions();
             try
@@ -200,7 +200,7 @@ internal unsafe partial class Module1
                Cleanup(pLanguageSupport, innerException);
             }
 
-            ThrowModuleLoadException(GetStringRoot((e*)pLanguageSupport), innerException);
+            ThrowModuleLoadException(GetStringRoot((StringRoot*)pLanguageSupport), innerException);
         }
         catch
         {
@@ -209,26 +209,26 @@ internal unsafe partial class Module1
                 Cleanup(pLanguageSupport, null);
             }
 
-            ThrowModuleLoadException(GetStringRoot((e*)pLanguageSupport), (Exception)null);
+            ThrowModuleLoadException(GetStringRoot((StringRoot*)pLanguageSupport), (Exception)null);
         }
     }
 
-    internal static b.LanguageSupport* ConstructLanguageSupport(
-        b.LanguageSupport* t__gc_this)
+    internal static CrtImplementationDetails.LanguageSupport* ConstructLanguageSupport(
+        CrtImplementationDetails.LanguageSupport* t__gc_this)
     {
-        ConstructStringRoot((e*) t__gc_this);
+        ConstructStringRoot((StringRoot*) t__gc_this);
         return t__gc_this;
     }
 
     internal static void DestroyLanguageSupport(
-        b.LanguageSupport* t__gc_this)
+        CrtImplementationDetails.LanguageSupport* t__gc_this)
     {
-        DestroyStringRoot((e*) t__gc_this);
+        DestroyStringRoot((StringRoot*) t__gc_this);
     }
 
     [System.Diagnostics.DebuggerStepThrough]  
-    internal static unsafe e* ConstructStringRoot(
-       e* t__gc_this )
+    internal static unsafe StringRoot* ConstructStringRoot(
+       StringRoot* t__gc_this )
     {
         IntPtr handle = (IntPtr)GCHandle.Alloc(null);
 
@@ -239,7 +239,7 @@ internal unsafe partial class Module1
 
     [System.Diagnostics.DebuggerStepThrough]  
     internal static unsafe void DestroyStringRoot(
-        e* t__gc_this)
+        StringRoot* t__gc_this)
     {
         IntPtr handle = new IntPtr(*((int*)(t__gc_this)));
 
@@ -251,8 +251,8 @@ internal unsafe partial class Module1
     }
 
     [System.Diagnostics.DebuggerStepThrough]  
-    internal static unsafe e* SetStringRoot(
-        e* t__gc_this,
+    internal static unsafe StringRoot* SetStringRoot(
+        StringRoot* t__gc_this,
         String t)
     {
         IntPtr handle = new IntPtr(*((int *)(t__gc_this)));
@@ -264,7 +264,7 @@ internal unsafe partial class Module1
     }
 
     internal static unsafe String GetStringRoot(
-        e* t__gc_this)
+        StringRoot* t__gc_this)
     {
         IntPtr handle = new IntPtr(*((int *)(t__gc_this)));
         GCHandle gchandle = (GCHandle) handle;
@@ -390,7 +390,7 @@ internal unsafe partial class Module1
     [System.Diagnostics.DebuggerStepThrough]  
     static internal ModuleHandle GetThisModuleHandle()
     {
-        return typeof(b.ThisModule).Module.ModuleHandle;
+        return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
     }
 
     [System.Diagnostics.DebuggerStepThrough]  

@@ -52,19 +52,19 @@ internal unsafe partial class Module1
         isDefaultDomain = true;
     }
 
-    static internal void RunInitializationSteps(b.LanguageSupport* pLanguageSupport)
+    static internal void RunInitializationSteps(CrtImplementationDetails.LanguageSupport* pLanguageSupport)
     {
-        SetStringRoot((e*)pLanguageSupport, "The C++ module failed to load during vtable initialization.\n");
-        vtablesState = b.Progress.State.Started;   // no native vtable here needs fixing up
-        vtablesState = b.Progress.State.Finished;
+        SetStringRoot((StringRoot*)pLanguageSupport, "The C++ module failed to load during vtable initialization.\n");
+        vtablesState = CrtImplementationDetails.Progress.State.Started;   // no native vtable here needs fixing up
+        vtablesState = CrtImplementationDetails.Progress.State.Finished;
 
         if (AppDomain.CurrentDomain.IsDefaultAppDomain())
         {
             InitializeDefaultAppDomain(pLanguageSupport);
         }
 
-        SetStringRoot((e*)pLanguageSupport, "The C++ module failed to load during native initialization.\n");
-        nativeState = b.Progress.State.Started;
+        SetStringRoot((StringRoot*)pLanguageSupport, "The C++ module failed to load during native initialization.\n");
+        nativeState = CrtImplementationDetails.Progress.State.Started;
         if (HasNativePart() && !nativeInitialized)
         {
             if (__native_startup_state == __enative_startup_state.__uninitialized)
@@ -78,21 +78,21 @@ internal unsafe partial class Module1
             }
             nativeInitialized = true;
         }
-        nativeState = b.Progress.State.Finished;
+        nativeState = CrtImplementationDetails.Progress.State.Finished;
 
-        SetStringRoot((e*)pLanguageSupport, "The C++ module failed to load during process initialization.\n");
-        perProcessState = b.Progress.State.Started;
+        SetStringRoot((StringRoot*)pLanguageSupport, "The C++ module failed to load during process initialization.\n");
+        perProcessState = CrtImplementationDetails.Progress.State.Started;
         if (HasPerProcessPart() && !perProcessInitialized)
         {
             _initatexit_m();
             perProcessInitialized = true;
         }
-        perProcessState = b.Progress.State.Finished;
+        perProcessState = CrtImplementationDetails.Progress.State.Finished;
 
-        SetStringRoot((e*)pLanguageSupport, "The C++ module failed to load during appdomain initialization.\n");
-        perAppDomainState = b.Progress.State.Started;
+        SetStringRoot((StringRoot*)pLanguageSupport, "The C++ module failed to load during appdomain initialization.\n");
+        perAppDomainState = CrtImplementationDetails.Progress.State.Started;
         _initatexit_app_domain();
-        perAppDomainState = b.Progress.State.Finished;
+        perAppDomainState = CrtImplementationDetails.Progress.State.Finished;
 
         RegisterUnloadEvents(pLanguageSupport);
         initialized = 1;
@@ -161,7 +161,7 @@ internal unsafe partial class Module1
 
     static void Main()
     {
-        b.LanguageSupport languageSupport;
+        CrtImplementationDetails.LanguageSupport languageSupport;
         ConstructLanguageSupport(&languageSupport);
         Initialize(&languageSupport);
         InitInstance(theApp);

@@ -3,9 +3,9 @@ using System.Runtime.InteropServices;
 // The native types that Module1 names. The program is 32-bit: handles are small numbers,
 // CStringT holds the address of its text in the low heap, and the classes that own code lays out
 // have their size; the others are opaque.
-namespace b
+namespace CrtImplementationDetails
 {
-    internal struct LanguageSupport { internal e stringRoot; }
+    internal struct LanguageSupport { internal StringRoot stringRoot; }
     internal struct ThisModule { }
     internal static class Progress
     {
@@ -15,7 +15,7 @@ namespace b
 
 internal enum __enative_startup_state { __uninitialized, __initializing, __initialized }
 
-internal struct e { internal int handle; }
+internal struct StringRoot { internal int handle; }
 internal struct CStringT<T, U> { internal int m_pszData; }
 internal struct StrTraitMFC_DLL<T, U> { }
 internal struct ChTraitsCRT<T> { }

@@ -31,12 +31,12 @@ public unsafe class StartTests
     [Fact]
     public void InitializeConstructsTheAppAndTheExitListsDestroyIt()
     {
-        b.LanguageSupport languageSupport;
+        CrtImplementationDetails.LanguageSupport languageSupport;
         Module1.ConstructLanguageSupport(&languageSupport);
         Module1.Initialize(&languageSupport);
 
         Assert.True(Module1.theApp != null);
-        Assert.Equal(b.Progress.State.Finished, Module1.perAppDomainState);
+        Assert.Equal(CrtImplementationDetails.Progress.State.Finished, Module1.perAppDomainState);
         Assert.True(Module1.IsLockCreated());
 
         Module1.DomainUnload(null, EventArgs.Empty);
