@@ -503,7 +503,7 @@ internal unsafe partial class Module1
 
     internal static unsafe AFX_MSGMAP* GetMessageMap(CMongoOTPDlg* t)
     {
-        return sv();
+        return GetThisMessageMap();
     }
 
     internal static unsafe HICON__* GetIconHandle(CMongoOTPDlg* t)
@@ -615,72 +615,72 @@ internal unsafe partial class Module1
 
     internal static unsafe void SetReadMode(CMongoOTPDlg* t)
     {
-        tk(t, 14u, 10u);
-        tk(t, 1u, 33u);
-        tk(t, 6u, 64u);
-        tk(t, 3u, 5u);
-        while ((tj(t, 3396) & 1) != 0) { }
-        tk(t, 3u, 6u);
-        while ((tj(t, 3396) & 1) != 0) { }
-        tk(t, 1u, 122u);
-        tk(t, 6u, 32u);
-        tk(t, 3u, 5u);
-        while ((tj(t, 3396) & 1) != 0) { }
-        tk(t, 3u, 7u);
-        while ((tj(t, 3396) & 1) != 0) { }
-        tk(t, 1u, 0u);
-        tk(t, 6u, 64u);
-        tk(t, 3u, 5u);
-        while ((tj(t, 3396) & 1) != 0) { }
+        WriteRegister(t, 14u, 10u);
+        WriteRegister(t, 1u, 33u);
+        WriteRegister(t, 6u, 64u);
+        WriteRegister(t, 3u, 5u);
+        while ((ReadRegister(t, 3396) & 1) != 0) { }
+        WriteRegister(t, 3u, 6u);
+        while ((ReadRegister(t, 3396) & 1) != 0) { }
+        WriteRegister(t, 1u, 122u);
+        WriteRegister(t, 6u, 32u);
+        WriteRegister(t, 3u, 5u);
+        while ((ReadRegister(t, 3396) & 1) != 0) { }
+        WriteRegister(t, 3u, 7u);
+        while ((ReadRegister(t, 3396) & 1) != 0) { }
+        WriteRegister(t, 1u, 0u);
+        WriteRegister(t, 6u, 64u);
+        WriteRegister(t, 3u, 5u);
+        while ((ReadRegister(t, 3396) & 1) != 0) { }
     }
 
     internal static unsafe void SetProgramMode(CMongoOTPDlg* t)
     {
-        tk(t, 14u, 100u);
-        tk(t, 1u, 33u);
-        tk(t, 6u, 64u);
-        tk(t, 3u, 5u);
-        while ((tj(t, 3396) & 1) != 0) { }
-        tk(t, 3u, 6u);
-        while ((tj(t, 3396) & 1) != 0) { }
-        tk(t, 1u, 119u);
-        tk(t, 6u, 32u);
-        tk(t, 3u, 5u);
-        while ((tj(t, 3396) & 1) != 0) { }
-        tk(t, 3u, 7u);
-        while ((tj(t, 3396) & 1) != 0) { }
-        tk(t, 1u, 0u);
-        tk(t, 6u, 64u);
-        tk(t, 3u, 5u);
-        while ((tj(t, 3396) & 1) != 0) { }
+        WriteRegister(t, 14u, 100u);
+        WriteRegister(t, 1u, 33u);
+        WriteRegister(t, 6u, 64u);
+        WriteRegister(t, 3u, 5u);
+        while ((ReadRegister(t, 3396) & 1) != 0) { }
+        WriteRegister(t, 3u, 6u);
+        while ((ReadRegister(t, 3396) & 1) != 0) { }
+        WriteRegister(t, 1u, 119u);
+        WriteRegister(t, 6u, 32u);
+        WriteRegister(t, 3u, 5u);
+        while ((ReadRegister(t, 3396) & 1) != 0) { }
+        WriteRegister(t, 3u, 7u);
+        while ((ReadRegister(t, 3396) & 1) != 0) { }
+        WriteRegister(t, 1u, 0u);
+        WriteRegister(t, 6u, 64u);
+        WriteRegister(t, 3u, 5u);
+        while ((ReadRegister(t, 3396) & 1) != 0) { }
     }
 
     internal static unsafe byte ReadOtpByte(CMongoOTPDlg* t, ushort address)
     {
-        tk(t, 2u, address);
-        tk(t, 3u, 1u);
-        while ((tj(t, 3396) & 1) != 0) { }
-        byte data = (byte)tj(t, 3397);
+        WriteRegister(t, 2u, address);
+        WriteRegister(t, 3u, 1u);
+        while ((ReadRegister(t, 3396) & 1) != 0) { }
+        byte data = (byte)ReadRegister(t, 3397);
         return (byte)(*(byte*)((nint)t + 216) ^ data);
     }
 
     internal static unsafe void InitializeOtp(CMongoOTPDlg* t)
     {
-        tk(t, 1u, 0u);
-        tk(t, 6u, 0u);
-        tk(t, 3u, 5u);
-        while ((tj(t, 3396) & 1) != 0) { }
-        tk(t, 3u, 6u);
-        while ((tj(t, 3396) & 1) != 0) { }
-        tk(t, 3u, 7u);
-        while ((tj(t, 3396) & 1) != 0) { }
-        tk(t, 1u, 0u);
-        tk(t, 6u, 16u);
-        tk(t, 3u, 5u);
-        while ((tj(t, 3396) & 1) != 0) { }
-        tk(t, 13u, 0u);
-        tk(t, 3u, 9u);
-        while ((tj(t, 3396) & 1) != 0) { }
+        WriteRegister(t, 1u, 0u);
+        WriteRegister(t, 6u, 0u);
+        WriteRegister(t, 3u, 5u);
+        while ((ReadRegister(t, 3396) & 1) != 0) { }
+        WriteRegister(t, 3u, 6u);
+        while ((ReadRegister(t, 3396) & 1) != 0) { }
+        WriteRegister(t, 3u, 7u);
+        while ((ReadRegister(t, 3396) & 1) != 0) { }
+        WriteRegister(t, 1u, 0u);
+        WriteRegister(t, 6u, 16u);
+        WriteRegister(t, 3u, 5u);
+        while ((ReadRegister(t, 3396) & 1) != 0) { }
+        WriteRegister(t, 13u, 0u);
+        WriteRegister(t, 3u, 9u);
+        while ((ReadRegister(t, 3396) & 1) != 0) { }
     }
 
     internal static unsafe byte ProgramOtpByte(CMongoOTPDlg* t, ushort addr, byte value)
@@ -693,7 +693,7 @@ internal unsafe partial class Module1
             if (result == 0)
                 return 0;
             SetProgramMode(t);
-            tq(t, addr, value, result);
+            WriteOtpByte(t, addr, value, result);
             result = ReadOtpByte(t, addr);
             if (result == 0)
                 return 0;
@@ -705,9 +705,9 @@ internal unsafe partial class Module1
 
     internal static unsafe void FinishOtpProgramming(CMongoOTPDlg* t)
     {
-        tk(t, 3u, 10u);
-        while ((tj(t, 3396) & 1) != 0) { }
-        tk(t, 13u, 1u);
+        WriteRegister(t, 3u, 10u);
+        while ((ReadRegister(t, 3396) & 1) != 0) { }
+        WriteRegister(t, 13u, 1u);
         SetReadMode(t);
     }
 

@@ -94,7 +94,7 @@ internal unsafe partial class Module1
     // the chip's registers, through its driver: write one, read one, program one byte
     const uint IOCTL_WRITE_REGISTER = 0x222000u, IOCTL_READ_REGISTER = 0x222004u;
 
-    static internal void tk(CMongoOTPDlg* t, uint reg, uint value)
+    static internal void WriteRegister(CMongoOTPDlg* t, uint reg, uint value)
     {
         uint* argument = stackalloc uint[2];
         uint returned;
@@ -103,22 +103,22 @@ internal unsafe partial class Module1
         DeviceIoControl((void*)*(int*)((nint)t + 212), IOCTL_WRITE_REGISTER, argument, 8u, null, 0u, &returned, null);
     }
 
-    static internal uint tj(CMongoOTPDlg* t, uint reg)
+    static internal uint ReadRegister(CMongoOTPDlg* t, uint reg)
     {
         uint value = 0u, returned;
         DeviceIoControl((void*)*(int*)((nint)t + 212), IOCTL_READ_REGISTER, &reg, 4u, &value, 4u, &returned, null);
         return value;
     }
 
-    static internal void tq(CMongoOTPDlg* t, ushort addr, byte value, byte diff)
+    static internal void WriteOtpByte(CMongoOTPDlg* t, ushort addr, byte value, byte diff)
     {
-        tk(t, 2u, addr);
-        tk(t, 3397u, value);
-        tk(t, 3u, 2u);
-        while ((tj(t, 3396) & 1) != 0) { }
+        WriteRegister(t, 2u, addr);
+        WriteRegister(t, 3397u, value);
+        WriteRegister(t, 3u, 2u);
+        while ((ReadRegister(t, 3396) & 1) != 0) { }
     }
 
-    static internal AFX_MSGMAP* sv()
+    static internal AFX_MSGMAP* GetThisMessageMap()
     {
         if (messageMap == null)
         {
