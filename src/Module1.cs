@@ -410,7 +410,7 @@ internal unsafe partial class Module1
 
     internal static unsafe void DestroyApp(CMongoOTPApp* t)
     {
-        yp((CWinApp*)t);
+        DestroyCWinApp((CWinApp*)t);
     }
 
     internal static unsafe void Dump(CObject* t, CDumpContext* dc)
@@ -427,7 +427,7 @@ internal unsafe partial class Module1
 
     internal static unsafe void DestroyAboutDialog(CAboutDlg* t)
     {
-        yk((CDialog*)t);
+        DestroyCDialog((CDialog*)t);
     }
 
     internal static unsafe void AboutDoDataExchange(CAboutDlg* t, CDataExchange* pDX)
@@ -904,12 +904,12 @@ internal unsafe partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool StringEquals(CStringT<sbyte, StrTraitMFC_DLL<sbyte, ChTraitsCRT<sbyte>>>* str1, sbyte* psz2)
     {
-        return zc(str1, psz2) == 0;
+        return Compare(str1, psz2) == 0;
     }
 
     internal static unsafe int CreateDialog(CDialog* t, uint nIDTemplate, CWnd* pParentWnd)
     {
-        return wc(t, (sbyte*)(ushort)nIDTemplate, pParentWnd);
+        return Create(t, (sbyte*)(ushort)nIDTemplate, pParentWnd);
     }
 
     internal static unsafe void Enable(CWnd* t)
@@ -952,7 +952,7 @@ internal unsafe partial class Module1
 
     internal static unsafe int ShowMessageBox(CWnd* t, sbyte* lpszText, sbyte* lpszCaption, uint nType)
     {
-        return acb(t, lpszText, lpszCaption, nType);
+        return MessageBox(t, lpszText, lpszCaption, nType);
     }
 
     internal static unsafe int AddString(CComboBox* t, sbyte* lpszString)
@@ -1179,15 +1179,15 @@ internal unsafe partial class Module1
 
     [DllImport("", CallingConvention = CallingConvention.ThisCall, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-     public static extern unsafe void yj(CStringT<sbyte, StrTraitMFC_DLL<sbyte, ChTraitsCRT<sbyte>>>* param0);
+     public static extern unsafe void DestroyCString(CStringT<sbyte, StrTraitMFC_DLL<sbyte, ChTraitsCRT<sbyte>>>* param0);
 
     [DllImport("", CallingConvention = CallingConvention.ThisCall, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-     public static extern unsafe void yk(CDialog* param0);
+     public static extern unsafe void DestroyCDialog(CDialog* param0);
 
     [DllImport("", CallingConvention = CallingConvention.ThisCall, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-     public static extern unsafe int yl(CDialog* param0);
+     public static extern unsafe int DoModal(CDialog* param0);
 
     [DllImport("", CallingConvention = CallingConvention.ThisCall, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1215,11 +1215,11 @@ internal unsafe partial class Module1
 
     [DllImport("", CallingConvention = CallingConvention.ThisCall, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-     public static extern unsafe void yp(CWinApp* param0);
+     public static extern unsafe void DestroyCWinApp(CWinApp* param0);
 
     [DllImport("", CallingConvention = CallingConvention.ThisCall, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-     public static extern unsafe CWinApp* yq(CWinApp* param0, sbyte* param1);
+     public static extern unsafe CWinApp* ConstructCWinApp(CWinApp* param0, sbyte* param1);
 
     [DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1264,7 +1264,7 @@ internal unsafe partial class Module1
 
     [DllImport("", CallingConvention = CallingConvention.ThisCall, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-     public static extern unsafe CStringT<sbyte, StrTraitMFC_DLL<sbyte, ChTraitsCRT<sbyte>>>* za(CStringT<sbyte, StrTraitMFC_DLL<sbyte, ChTraitsCRT<sbyte>>>* param0, IAtlStringMgr* param1);
+     public static extern unsafe CStringT<sbyte, StrTraitMFC_DLL<sbyte, ChTraitsCRT<sbyte>>>* ConstructCString(CStringT<sbyte, StrTraitMFC_DLL<sbyte, ChTraitsCRT<sbyte>>>* param0, IAtlStringMgr* param1);
 
     [DllImport("", CallingConvention = CallingConvention.ThisCall, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1272,7 +1272,7 @@ internal unsafe partial class Module1
 
     [DllImport("", CallingConvention = CallingConvention.ThisCall, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-     public static extern unsafe int zc(CStringT<sbyte, StrTraitMFC_DLL<sbyte, ChTraitsCRT<sbyte>>>* t__gc_this, sbyte* lpsz);
+     public static extern unsafe int Compare(CStringT<sbyte, StrTraitMFC_DLL<sbyte, ChTraitsCRT<sbyte>>>* t__gc_this, sbyte* lpsz);
 
     [DllImport("", CallingConvention = CallingConvention.ThisCall, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1300,7 +1300,7 @@ internal unsafe partial class Module1
 
     [DllImport("", CallingConvention = CallingConvention.ThisCall, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-     public static extern unsafe int wc(CDialog* param0, sbyte* param1, CWnd* param2);
+     public static extern unsafe int Create(CDialog* param0, sbyte* param1, CWnd* param2);
 
     [DllImport("", CallingConvention = CallingConvention.ThisCall, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1588,7 +1588,7 @@ internal unsafe partial class Module1
 
     [DllImport("", CallingConvention = CallingConvention.ThisCall, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-     public static extern unsafe CStringT<sbyte, StrTraitMFC_DLL<sbyte, ChTraitsCRT<sbyte>>>* abq(CStringT<sbyte, StrTraitMFC_DLL<sbyte, ChTraitsCRT<sbyte>>>* param0, char* param1);
+     public static extern unsafe CStringT<sbyte, StrTraitMFC_DLL<sbyte, ChTraitsCRT<sbyte>>>* Assign(CStringT<sbyte, StrTraitMFC_DLL<sbyte, ChTraitsCRT<sbyte>>>* param0, char* param1);
 
     [DllImport("KERNEL32.DLL", CallingConvention = CallingConvention.StdCall, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1616,11 +1616,11 @@ internal unsafe partial class Module1
 
     [DllImport("", CallingConvention = CallingConvention.ThisCall, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-     public static extern unsafe CStringT<sbyte, StrTraitMFC_DLL<sbyte, ChTraitsCRT<sbyte>>>* abr(CFileDialog* param0, CStringT<sbyte, StrTraitMFC_DLL<sbyte, ChTraitsCRT<sbyte>>>* param1);
+     public static extern unsafe CStringT<sbyte, StrTraitMFC_DLL<sbyte, ChTraitsCRT<sbyte>>>* GetPathName(CFileDialog* param0, CStringT<sbyte, StrTraitMFC_DLL<sbyte, ChTraitsCRT<sbyte>>>* param1);
 
     [DllImport("", CallingConvention = CallingConvention.ThisCall, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-     public static extern unsafe int abs(CFileDialog* param0);
+     public static extern unsafe int FileDialogDoModal(CFileDialog* param0);
 
     [DllImport("", CallingConvention = CallingConvention.ThisCall, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1628,11 +1628,11 @@ internal unsafe partial class Module1
 
     [DllImport("", CallingConvention = CallingConvention.ThisCall, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-     public static extern unsafe void abu(CFileDialog* param0);
+     public static extern unsafe void DestroyCFileDialog(CFileDialog* param0);
 
     [DllImport("", CallingConvention = CallingConvention.ThisCall, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-     public static extern unsafe CFileDialog* abv(CFileDialog* t__gc_this, int param1, sbyte* lpszDefExt, sbyte* lpszFileName, uint dwFlags, sbyte* lpszFilter, CWnd* pParentWnd, uint dwSize, int bVistaStyle);
+     public static extern unsafe CFileDialog* ConstructCFileDialog(CFileDialog* t__gc_this, int param1, sbyte* lpszDefExt, sbyte* lpszFileName, uint dwFlags, sbyte* lpszFilter, CWnd* pParentWnd, uint dwSize, int bVistaStyle);
 
     [DllImport("KERNEL32.DLL", CallingConvention = CallingConvention.StdCall, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1692,7 +1692,7 @@ internal unsafe partial class Module1
 
     [DllImport("", CallingConvention = CallingConvention.ThisCall, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-     public static extern unsafe int acb(CWnd* param0, sbyte* param1, sbyte* param2, uint param3);
+     public static extern unsafe int MessageBox(CWnd* param0, sbyte* param1, sbyte* param2, uint param3);
 
     [DllImport("KERNEL32.DLL", CallingConvention = CallingConvention.StdCall, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1716,7 +1716,7 @@ internal unsafe partial class Module1
 
     [DllImport("", CallingConvention = CallingConvention.ThisCall, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-     public static extern unsafe CStringT<sbyte, StrTraitMFC_DLL<sbyte, ChTraitsCRT<sbyte>>>* abq(CStringT<sbyte, StrTraitMFC_DLL<sbyte, ChTraitsCRT<sbyte>>>* param0, CStringT<sbyte, StrTraitMFC_DLL<sbyte, ChTraitsCRT<sbyte>>>* param1);
+     public static extern unsafe CStringT<sbyte, StrTraitMFC_DLL<sbyte, ChTraitsCRT<sbyte>>>* Assign(CStringT<sbyte, StrTraitMFC_DLL<sbyte, ChTraitsCRT<sbyte>>>* param0, CStringT<sbyte, StrTraitMFC_DLL<sbyte, ChTraitsCRT<sbyte>>>* param1);
 
     [DllImport("VCRUNTIME140D.DLL", CallingConvention = CallingConvention.Cdecl, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1768,7 +1768,7 @@ internal unsafe partial class Module1
 
     [DllImport("", CallingConvention = CallingConvention.ThisCall, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-     public static extern unsafe CStringT<sbyte, StrTraitMFC_DLL<sbyte, ChTraitsCRT<sbyte>>>* za(CStringT<sbyte, StrTraitMFC_DLL<sbyte, ChTraitsCRT<sbyte>>>* param0, sbyte* param1);
+     public static extern unsafe CStringT<sbyte, StrTraitMFC_DLL<sbyte, ChTraitsCRT<sbyte>>>* ConstructCString(CStringT<sbyte, StrTraitMFC_DLL<sbyte, ChTraitsCRT<sbyte>>>* param0, sbyte* param1);
 
     [DllImport("SETUPAPI.DLL", CallingConvention = CallingConvention.StdCall, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1788,7 +1788,7 @@ internal unsafe partial class Module1
 
     [DllImport("", CallingConvention = CallingConvention.ThisCall, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-     public static extern unsafe CStringT<sbyte, StrTraitMFC_DLL<sbyte, ChTraitsCRT<sbyte>>>* za(CStringT<sbyte, StrTraitMFC_DLL<sbyte, ChTraitsCRT<sbyte>>>* param0, CStringT<sbyte, StrTraitMFC_DLL<sbyte, ChTraitsCRT<sbyte>>>* param1);
+     public static extern unsafe CStringT<sbyte, StrTraitMFC_DLL<sbyte, ChTraitsCRT<sbyte>>>* ConstructCString(CStringT<sbyte, StrTraitMFC_DLL<sbyte, ChTraitsCRT<sbyte>>>* param0, CStringT<sbyte, StrTraitMFC_DLL<sbyte, ChTraitsCRT<sbyte>>>* param1);
 
     [DllImport("VCRUNTIME140D.DLL", CallingConvention = CallingConvention.StdCall, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1840,7 +1840,7 @@ internal unsafe partial class Module1
 
     [DllImport("", CallingConvention = CallingConvention.ThisCall, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-     public static extern unsafe int ack(CWnd* param0, int param1);
+     public static extern unsafe int UpdateData(CWnd* param0, int param1);
 
     [DllImport("USER32.DLL", CallingConvention = CallingConvention.StdCall, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1864,7 +1864,7 @@ internal unsafe partial class Module1
 
     [DllImport("", CallingConvention = CallingConvention.ThisCall, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-     public static extern unsafe int acn(CDialog* param0);
+     public static extern unsafe int OnInitDialog(CDialog* param0);
 
     [DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1928,7 +1928,7 @@ internal unsafe partial class Module1
 
     [DllImport("", CallingConvention = CallingConvention.ThisCall, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-     public static extern unsafe CStringT<sbyte, StrTraitMFC_DLL<sbyte, ChTraitsCRT<sbyte>>>* abq(CStringT<sbyte, StrTraitMFC_DLL<sbyte, ChTraitsCRT<sbyte>>>* param0, sbyte* param1);
+     public static extern unsafe CStringT<sbyte, StrTraitMFC_DLL<sbyte, ChTraitsCRT<sbyte>>>* Assign(CStringT<sbyte, StrTraitMFC_DLL<sbyte, ChTraitsCRT<sbyte>>>* param0, sbyte* param1);
 
     [DllImport("", CallingConvention = CallingConvention.ThisCall, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1948,7 +1948,7 @@ internal unsafe partial class Module1
 
     [DllImport("", CallingConvention = CallingConvention.ThisCall, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-     public static extern unsafe CStringT<sbyte, StrTraitMFC_DLL<sbyte, ChTraitsCRT<sbyte>>>* za(CStringT<sbyte, StrTraitMFC_DLL<sbyte, ChTraitsCRT<sbyte>>>* param0);
+     public static extern unsafe CStringT<sbyte, StrTraitMFC_DLL<sbyte, ChTraitsCRT<sbyte>>>* ConstructCString(CStringT<sbyte, StrTraitMFC_DLL<sbyte, ChTraitsCRT<sbyte>>>* param0);
 
     [DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1956,5 +1956,5 @@ internal unsafe partial class Module1
 
     [DllImport("", CallingConvention = CallingConvention.ThisCall, SetLastError = true), System.Security.SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
-     public static extern unsafe CDialog* acu(CDialog* t__gc_this, uint param1, CWnd* pParent);
+     public static extern unsafe CDialog* ConstructCDialog(CDialog* t__gc_this, uint param1, CWnd* pParent);
 }

@@ -70,13 +70,13 @@ internal unsafe partial class Module1
 
     static internal CMongoOTPDlg* ConstructDialog(CMongoOTPDlg* t, CWnd* pParent)
     {
-        acu((CDialog*)t, IDD_MONGOOTP_DIALOG, pParent);
+        ConstructCDialog((CDialog*)t, IDD_MONGOOTP_DIALOG, pParent);
         if (dialogVtable == 0)
             dialogVtable = Vtable(new InitDialogProc(OnInitDialog), new DataExchangeProc(DoDataExchange), new MessageMapProc(GetMessageMap));
         *(int*)t = dialogVtable;
         sbyte empty = 0;
         foreach (int offset in strings)
-            za((CString*)((nint)t + offset), &empty);
+            ConstructCString((CString*)((nint)t + offset), &empty);
         *(int*)((nint)t + 116) = (int)LoadIconA(AfxFindResourceHandle((sbyte*)IDR_MAINFRAME, (sbyte*)14), (sbyte*)IDR_MAINFRAME);
         return t;
     }
@@ -87,8 +87,8 @@ internal unsafe partial class Module1
         if (chip != 0)
             CloseHandle((void*)chip);
         foreach (int offset in strings)
-            yj((CString*)((nint)t + offset));
-        yk((CDialog*)t);
+            DestroyCString((CString*)((nint)t + offset));
+        DestroyCDialog((CDialog*)t);
     }
 
     // the chip's registers, through its driver: write one, read one, program one byte
@@ -150,7 +150,7 @@ internal unsafe partial class Module1
 
     static internal int OnInitDialog(CMongoOTPDlg* t)
     {
-        acn((CDialog*)t);
+        OnInitDialog((CDialog*)t);
         sbyte* about = Text("&About MongoOTP...");
         AppendMenuA(GetSystemMenu(GetSafeHwnd((CWnd*)t), 0), 0u, IDM_ABOUTBOX, about);
         HeapFree(GetProcessHeap(), 0u, about);
@@ -198,9 +198,9 @@ internal unsafe partial class Module1
             if (aboutVtable == 0)
                 aboutVtable = Vtable(null, new DataExchangeProc((dialog, pDX) => AboutDoDataExchange((CAboutDlg*)dialog, pDX)), null);
             CAboutDlg about;
-            acu((CDialog*)&about, IDD_ABOUTBOX, null);
+            ConstructCDialog((CDialog*)&about, IDD_ABOUTBOX, null);
             *(int*)&about = aboutVtable;
-            yl((CDialog*)&about);
+            DoModal((CDialog*)&about);
             DestroyAboutDialog(&about);
         }
         else
@@ -211,7 +211,7 @@ internal unsafe partial class Module1
     // not blank is already programmed, and only Read stays
     static internal void OnRead(CMongoOTPDlg* t)
     {
-        if (ack((CWnd*)t, 1) == 0)
+        if (UpdateData((CWnd*)t, 1) == 0)
             return;
         int* chip = (int*)((nint)t + 212);
         if (*chip != 0)
@@ -245,7 +245,7 @@ internal unsafe partial class Module1
             {
                 case Number: SetText((CString*)member, value == 0u ? "" : value.ToString()); break;
                 case Count: *(uint*)member = value; break;
-                case Chars: abq((CString*)member, cells); break;
+                case Chars: Assign((CString*)member, cells); break;
                 case Check: *(int*)member = bits; break;
                 case Index: *(int*)member = bits - 1; break;
             }
@@ -253,14 +253,14 @@ internal unsafe partial class Module1
         EnableControls(t);
         if (!blank)
             LockControls(t);
-        ack((CWnd*)t, 0);
+        UpdateData((CWnd*)t, 0);
     }
 
     // programs the fields, then the register patches packed from 0x100 (where a blank cell is 0xFF),
     // unless a number is not one or a cell can no longer take its value
     static internal void OnProgram(CMongoOTPDlg* t)
     {
-        if (ack((CWnd*)t, 1) == 0)
+        if (UpdateData((CWnd*)t, 1) == 0)
             return;
         for (int f = 0; f < fields.GetLength(0); f++)
         {
@@ -340,15 +340,15 @@ internal unsafe partial class Module1
     static internal void OnLoad(CMongoOTPDlg* t)
     {
         CFileDialog dialog;
-        abv(&dialog, 1, null, null, 0u, null, (CWnd*)t, 0u, 1);
-        if (abs(&dialog) == 1)
+        ConstructCFileDialog(&dialog, 1, null, null, 0u, null, (CWnd*)t, 0u, 1);
+        if (FileDialogDoModal(&dialog) == 1)
         {
             CString path;
-            abr(&dialog, &path);
+            GetPathName(&dialog, &path);
             LoadSettings(t, new string((sbyte*)path.m_pszData));
-            yj(&path);
+            DestroyCString(&path);
         }
-        abu(&dialog);
+        DestroyCFileDialog(&dialog);
     }
 
     const int MaxPatches = 85;   // three cells each, from 0x100 to the chip's end
@@ -406,13 +406,13 @@ internal unsafe partial class Module1
             ((byte*)((nint)t + 9776))[i] = patches[i].value;
             comments[i] = (int)Text(patches[i].comment);
         }
-        ack((CWnd*)t, 0);
+        UpdateData((CWnd*)t, 0);
     }
 
     static void SetText(CString* s, string text)
     {
         sbyte* p = Text(text);
-        abq(s, p);
+        Assign(s, p);
         HeapFree(GetProcessHeap(), 0u, p);
     }
 

@@ -71,7 +71,7 @@ internal unsafe partial class Module1
             {
                 __native_startup_state = __enative_startup_state.__initializing;
                 theApp = (CMongoOTPApp*)HeapAlloc(GetProcessHeap(), 8u, (uint)sizeof(CMongoOTPApp));
-                yq((CWinApp*)theApp, null);
+                ConstructCWinApp((CWinApp*)theApp, null);
                 _onexit(Callback(new ExitProc(DestroyTheApp)));
                 __native_startup_state = __enative_startup_state.__initialized;
                 didNativeStartup = true;
@@ -173,7 +173,7 @@ internal unsafe partial class Module1
     {
         CMongoOTPDlg* dialog = (CMongoOTPDlg*)HeapAlloc(GetProcessHeap(), 8u, (uint)sizeof(CMongoOTPDlg));
         ConstructDialog(dialog, null);
-        yl((CDialog*)dialog);
+        DoModal((CDialog*)dialog);
         DestroyDialog(dialog);
         HeapFree(GetProcessHeap(), 0u, dialog);
         return 0;

@@ -78,10 +78,10 @@ static void assign(int32_t *s, const char *text)
     *s = (int32_t)(uintptr_t)p;
 }
 
-int32_t *za(int32_t *s, const char *text) { *s = 0; assign(s, text); return s; }     /* CStringT(const char *) */
-int32_t *abq(int32_t *s, const char *text) { assign(s, text); return s; }            /* operator=(const char *) */
-void yj(int32_t *s) { HeapFree(GetProcessHeap(), 0, LOW(*s)); *s = 0; }              /* ~CStringT */
-int zc(int32_t *s, const char *text) { return strcmp(LOW(*s), text); }               /* Compare */
+int32_t *ConstructCString(int32_t *s, const char *text) { *s = 0; assign(s, text); return s; }   /* from a const char * */
+int32_t *Assign(int32_t *s, const char *text) { assign(s, text); return s; }   /* operator=(const char *) */
+void DestroyCString(int32_t *s) { HeapFree(GetProcessHeap(), 0, LOW(*s)); *s = 0; }
+int Compare(int32_t *s, const char *text) { return strcmp(LOW(*s), text); }
 
 /* windows from the templates */
 static int create(void *object, int template_id)
@@ -158,7 +158,7 @@ static void show(int hwnd)
 }
 
 /* CWnd and the window system */
-void *acj(void *wnd, int id)       /* GetDlgItem */
+void *acj(void *wnd, int id)       /* CWnd::GetDlgItem */
 {
     int hwnd = AT(wnd, 32);
     for (window *w = from_hwnd(hwnd); w && ++w < windows + top && w->dialog == hwnd;)
@@ -206,12 +206,12 @@ int AppendMenuA(void *menu, uint32_t flags, uintptr_t id, const char *text)
 void *LoadIconA(void *instance, const char *name) { return (void *)name; }   /* the icon's handle: its resource id */
 void *AfxFindResourceHandle(const char *name, const char *type) { return (void *)1; }
 
-int acb(void *wnd, const char *text, const char *caption, uint32_t type)   /* CWnd::MessageBox */
+int MessageBox(void *wnd, const char *text, const char *caption, uint32_t type)
 {
     return message_box(caption ? caption : from_hwnd(AT(wnd, 32))->caption, text);
 }
 
-int ack(void *wnd, int save)       /* CWnd::UpdateData */
+int UpdateData(void *wnd, int save)
 {
     exchange dx = { save, wnd, 0 };
     void (*exchange_data)(void *, exchange *) = slot(wnd, 1);
@@ -332,7 +332,7 @@ static void end(window *d, int result)
 
 static void command(window *d, uint32_t code, int id)
 {
-    if (!dispatch(d->object, WM_COMMAND, code, id, 0) && code == 0 && (id == 2 || (id == 1 && ack(d->object, 1))))
+    if (!dispatch(d->object, WM_COMMAND, code, id, 0) && code == 0 && (id == 2 || (id == 1 && UpdateData(d->object, 1))))
         end(d, id);                /* OnOK, OnCancel */
 }
 
@@ -392,7 +392,7 @@ static void act(window *d, char *line)
 }
 
 /* CDialog */
-void *acu(void *dialog, uint32_t template_id, void *parent)   /* CDialog(UINT, CWnd *) */
+void *ConstructCDialog(void *dialog, uint32_t template_id, void *parent)
 {
     AT(dialog, 0) = 0;
     AT(dialog, 32) = 0;
@@ -400,9 +400,9 @@ void *acu(void *dialog, uint32_t template_id, void *parent)   /* CDialog(UINT, C
     return dialog;
 }
 
-int acn(void *dialog) { ack(dialog, 0); return 1; }   /* CDialog::OnInitDialog */
+int OnInitDialog(void *dialog) { UpdateData(dialog, 0); return 1; }
 
-int yl(void *dialog)               /* CDialog::DoModal */
+int DoModal(void *dialog)
 {
     char line[512];
     int hwnd = create(dialog, AT(dialog, 36)), result;
@@ -413,7 +413,7 @@ int yl(void *dialog)               /* CDialog::DoModal */
     if (init_dialog)
         init_dialog(dialog);
     else
-        acn(dialog);
+        OnInitDialog(dialog);
     show(hwnd);
     while (!from_hwnd(hwnd)->ended) {
         if (!fgets(line, sizeof line, stdin))
@@ -429,7 +429,7 @@ int yl(void *dialog)               /* CDialog::DoModal */
     return result;
 }
 
-void yk(void *dialog)              /* ~CDialog */
+void DestroyCDialog(void *dialog)
 {
     if (AT(dialog, 32))
         destroy(AT(dialog, 32));
@@ -437,18 +437,17 @@ void yk(void *dialog)              /* ~CDialog */
 }
 
 /* CWinApp: MongoOTP's app keeps nothing in it */
-void *yq(void *app, const char *name) { return app; }
-void yp(void *app) { }
+void *ConstructCWinApp(void *app, const char *name) { return app; }
+void DestroyCWinApp(void *app) { }
 
 /* CFileDialog: the file name at +4, a CString */
-void *abv(void *dialog, int open, const char *ext, const char *name, uint32_t flags, const char *filter, void *parent, uint32_t size, int vista)
+void *ConstructCFileDialog(void *dialog, int open, const char *ext, const char *name, uint32_t flags, const char *filter, void *parent, uint32_t size, int vista)
 {
     AT(dialog, 4) = 0;
     return dialog;
 }
 
-int file_dialog_modal(void *dialog) __asm__("abs");   /* CFileDialog::DoModal */
-int file_dialog_modal(void *dialog)
+int FileDialogDoModal(void *dialog)
 {
     char line[512];
     if (!fgets(line, sizeof line, stdin))
@@ -457,14 +456,14 @@ int file_dialog_modal(void *dialog)
     printf("file dialog: %s\n", line);
     if (!*line)
         return 2;
-    za(&AT(dialog, 4), line);
+    ConstructCString(&AT(dialog, 4), line);
     return 1;
 }
 
-int32_t *abr(void *dialog, int32_t *path) { return za(path, LOW(AT(dialog, 4))); }   /* GetPathName */
+int32_t *GetPathName(void *dialog, int32_t *path) { return ConstructCString(path, LOW(AT(dialog, 4))); }
 
-void abu(void *dialog)             /* ~CFileDialog */
+void DestroyCFileDialog(void *dialog)
 {
     if (AT(dialog, 4))
-        yj(&AT(dialog, 4));
+        DestroyCString(&AT(dialog, 4));
 }
