@@ -81,7 +81,6 @@ static void assign(int32_t *s, const char *text)
 int32_t *ConstructCString(int32_t *s, const char *text) { *s = 0; assign(s, text); return s; }   /* from a const char * */
 int32_t *Assign(int32_t *s, const char *text) { assign(s, text); return s; }   /* operator=(const char *) */
 void DestroyCString(int32_t *s) { HeapFree(GetProcessHeap(), 0, LOW(*s)); *s = 0; }
-int Compare(int32_t *s, const char *text) { return strcmp(LOW(*s), text); }
 
 /* windows from the templates */
 static int create(void *object, int template_id)
